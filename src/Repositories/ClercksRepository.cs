@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using Microsoft.EntityFrameworkCore;
 using QuadaVik.Models.DomainModel;
 using System.Linq.Expressions;
 using QuadaVik.Models.EntityModels;
