@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using QuadaVik.Models.DomainModel;
 using QuadaVik.Models.Repositories;
@@ -39,3 +41,12 @@ using (var repository = new ClercksRepository())
     foreach (var clerk in repository.Where(c => c.Personal_Code >= next).ToList())
         Console.WriteLine($"left: {clerk.Personal_Code} {clerk.Name} {clerk.Family}");
 }
+
+// A clerk whose fields were left empty: the field rules give their Persian prompts, and Add refuses it.
+var empty = new Clerck { Personal_Code = next + 2 };
+var results = new List<ValidationResult>();
+Validator.TryValidateObject(empty, new ValidationContext(empty), results, true);
+foreach (var result in results)
+    Console.WriteLine($"prompt: {result.ErrorMessage}");
+using (var repository = new ClercksRepository())
+    Console.WriteLine($"add {next + 2} with empty fields: {repository.Add(empty)}");

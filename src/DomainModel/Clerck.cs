@@ -1,13 +1,22 @@
+using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using QuadaVik.Models.EntityModels;
 
 namespace QuadaVik.Models.DomainModel
 {
     /// <summary>
-    /// One row of Clercks; the caller sets Personal_Code from GetLastIdentity() + 1.
+    /// One row of Clercks; the caller sets Personal_Code from GetLastIdentity() + 1. Its field
+    /// rules stand in ClercksMetaData, which Validator reads through the registered provider.
     /// </summary>
+    [MetadataType(typeof(ClercksMetaData))]
     public class Clerck
     {
+        static Clerck()
+        {
+            TypeDescriptor.AddProviderTransparent(new AssociatedMetadataTypeTypeDescriptionProvider(typeof(Clerck)), typeof(Clerck));
+        }
+
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public int Personal_Code { get; set; }

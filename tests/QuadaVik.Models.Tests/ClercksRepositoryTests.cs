@@ -86,6 +86,21 @@ namespace QuadaVik.Models.Tests
         }
 
         [Fact]
+        public void RulesCheckedOnSave()
+        {
+            using (var repository = new ClercksRepository())
+            {
+                repository.Add(NewClerck(1, "Reza"));
+                Assert.False(repository.Add(new Clerck { Personal_Code = 2 }));
+                Assert.Equal(0, repository.Where(c => c.Personal_Code == 2).Count());
+            }
+            using (var repository = new ClercksRepository())
+                Assert.False(repository.Update(NewClerck(1, "")));
+            using (var repository = new ClercksRepository())
+                Assert.Equal("Reza", repository.Find(1).Name);
+        }
+
+        [Fact]
         public void FailingDatabase()
         {
             Environment.SetEnvironmentVariable("Nirou_EnsEntities", "Host=localhost;Port=1;Database=Nirou_Ens;Username=postgres;Password=postgres");
