@@ -40,6 +40,8 @@ namespace QuadaVik.Models.Repositories
             }
             catch
             {
+                if (entity != null && db != null)
+                    db.Entry(entity).State = EntityState.Detached;
                 return false;
             }
         }
@@ -61,6 +63,8 @@ namespace QuadaVik.Models.Repositories
             }
             catch
             {
+                if (entity != null && db != null)
+                    db.Entry(entity).State = EntityState.Detached;
                 return false;
             }
         }
@@ -77,6 +81,8 @@ namespace QuadaVik.Models.Repositories
             }
             catch
             {
+                if (entity != null && db != null)
+                    db.Entry(entity).State = EntityState.Detached;
                 return false;
             }
         }
@@ -86,9 +92,10 @@ namespace QuadaVik.Models.Repositories
         /// </summary>
         public bool Delete(int id, bool autoSave = true)
         {
+            Clerck entity = null;
             try
             {
-                var entity = db.Clercks.Find(id);
+                entity = db.Clercks.Find(id);
                 db.Entry(entity).State = EntityState.Deleted;
                 if (autoSave)
                     return Convert.ToBoolean(db.SaveChanges());
@@ -97,6 +104,8 @@ namespace QuadaVik.Models.Repositories
             }
             catch
             {
+                if (entity != null && db != null)
+                    db.Entry(entity).State = EntityState.Detached;
                 return false;
             }
         }
