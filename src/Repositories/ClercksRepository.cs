@@ -142,9 +142,7 @@ namespace QuadaVik.Models.Repositories
         {
             try
             {
-
-                var list = db.Clercks.AsQueryable();
-                return list;
+                return db.Clercks.AsQueryable();
             }
             catch
             {
